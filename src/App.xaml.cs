@@ -18,11 +18,11 @@ using Prism;
 using Prism.Ioc;
 using Prism.Modularity;
 using Prism.Ninject;
-using Prism.Logging;
 using Prism.Mvvm;
 using Prism.Regions;
 using Prism.Events;
 using VELRANOR.Desktop.Models;
+using VELRANOR.Desktop.Models.Core.Models;
 using VELRANOR.Desktop.Wrappers;
 
 namespace VELRANOR.Desktop
@@ -41,6 +41,16 @@ namespace VELRANOR.Desktop
     {
       // Resolved through the container so that the MviController the window needs is injected.
       return this.Container.Resolve<MainWindow>();
+    }
+
+    /// <summary>
+    /// Registers the single MviController that the main window and its view model share, and the
+    /// single SystemSettings of every view model.
+    /// </summary>
+    protected override void RegisterTypes(IContainerRegistry containerRegistry)
+    {
+      containerRegistry.RegisterSingleton<MviController>();
+      containerRegistry.RegisterSingleton<SystemSettings>();
     }
 
     /// <summary>

@@ -70,6 +70,7 @@ namespace VELRANOR.Desktop
       // A Canvas never sizes its children, so the controller's size is bound to the canvas below
       // to make it fill the client area.
       mCanvas.Children.Add(mviController);
+      mviController.ViewFactory = GetInstance;
 
       //Sizing the mviController to the new canvas
       Binding bindingWidth = new Binding("ActualWidth")
@@ -365,6 +366,11 @@ namespace VELRANOR.Desktop
         UpdateFileMenuFromSettings();
       }
     }
+
+    /// <summary>
+    /// Event handler for File->Exit: closes the main window.
+    /// </summary>
+    private void Exit_Click(object sender, RoutedEventArgs e) => Close();
 
     /// <summary>
     /// Changes the order of the recent files, and push.

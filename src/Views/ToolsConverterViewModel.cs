@@ -103,7 +103,7 @@ namespace VELRANOR.Desktop.Views
                     break;
                 case "Density":
                     From.ConversionType = To.ConversionType = (int)ConvertComponentType.Density;
-                    ConvertHint = "Density\r\n  100 kg/m3 = 1 g/cm3 = 62.4 lb/ft3";
+                    ConvertHint = "Density\r\n  1000 kg/m3 = 1 g/cm3 = 62.4 lb/ft3";
                     break;
                 case "Pressure":
                     From.ConversionType = To.ConversionType = (int)ConvertComponentType.Pressure;
@@ -162,7 +162,7 @@ namespace VELRANOR.Desktop.Views
         {
             To.DataValue = _velranorUNI.Convert(From.ConversionType,
                 From.ValueUnitIndex,
-                From.ValueUnitIndex,
+                To.ValueUnitIndex,
                 From.DataValue);
         }
     }

@@ -226,7 +226,7 @@ namespace VELRANOR.Desktop.Views
                     TipText =
 "The Katz correlation (6a) for hydrates and the\r\n" +
 "Trekell-Quatelor correlation (6b) give compatible\r\n" +
-"results at 6900 Mpa (1000 psia). See Chapter 6\r\n" +
+"results at 6900 kPa (1000 psia). See Chapter 6\r\n" +
 "Volume I.";
                     break;
                 case 16:
