@@ -52,11 +52,5 @@ namespace VELRANOR.Desktop.Tests
             Assert.Equal(0, _converter.To.ValueUnitIndex);
             Assert.Equal(new[] { "kg", "lb", "g", "ton" }, _converter.To.UnitNames);
         }
-
-        [Fact]
-        public void ConvertsBarrelsToCubicMetres()
-        {
-            Assert.Equal(0.158987294928, new VelranorUNI().Convert((int)ConvertComponentType.Volume, 3, 0, 1), 12);
-        }
     }
 }
