@@ -42,8 +42,6 @@ namespace VELRANOR.Desktop
 
       if(VELRANOR.Desktop.Properties.Settings.Default.ShowTipsAtStartup)
       {
-        // Both Loaded handlers run on first load, so with tips enabled the licence is checked by
-        // each of them.
         Loaded += MyLoadedRoutedEventHandler;
       }
 
@@ -214,7 +212,6 @@ namespace VELRANOR.Desktop
       // Detaches itself so it runs only once, even if Loaded fires again.
       Loaded -= MyLoadedRoutedEventHandler;
       (DataContext as MainWindowViewModel).ToolsTipAction();
-      (DataContext as MainWindowViewModel).CheckLicense();
     }
 
     private void OnLoadedCheckLicenseEventHandler(object sender, RoutedEventArgs e)
@@ -368,9 +365,9 @@ namespace VELRANOR.Desktop
     }
 
     /// <summary>
-    /// Event handler for File->Exit: closes the main window.
+    /// Event handler for File->Exit: ends the program, whatever other windows are open.
     /// </summary>
-    private void Exit_Click(object sender, RoutedEventArgs e) => Close();
+    private void Exit_Click(object sender, RoutedEventArgs e) => Application.Current.Shutdown();
 
     /// <summary>
     /// Changes the order of the recent files, and push.
