@@ -335,7 +335,7 @@ namespace VELRANOR.Desktop
         public void OpenRecentFileAction(string fileName)
         {
             OpenProjectService.SetGlobalValuesFromFile(System.IO.File.ReadAllText(fileName));
-            UserInformation.ProjectFileName = fileName;       
+            UserInformation.ProjectFileName = System.IO.Path.GetFileName(fileName);       
             LoadValuesFromGlobalsToCurrentView();
             HeaderText = BuildHeaderText();
         }

@@ -124,8 +124,8 @@ namespace VELRANOR.Desktop.Views
 
         private void ResetToDefault(object sender, RoutedEventArgs e)
         {
-            _viewModel.ResetToDefault();
-            MessageBox.Show("Color values are reset to default");
+            if (_viewModel.ResetToDefault())
+                MessageBox.Show("Color values are reset to default");
         }
     }
 }

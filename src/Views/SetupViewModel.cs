@@ -92,12 +92,13 @@ namespace VELRANOR.Desktop.Views
         /// resources, Settings.Default and this view model. Settings.Default.Save is not called
         /// here.
         /// </summary>
-        public void ResetToDefault()
+        /// <returns>True when the values were reset, false when the user answered No.</returns>
+        public bool ResetToDefault()
         {
             var res = MessageBox.Show("Are you sure you want to reset values to default",
                 string.Empty, MessageBoxButton.YesNo);
             if (res != MessageBoxResult.Yes)
-                return;
+                return false;
             _eventAggregator.GetEvent<BackgroundChangedEvent>().Publish(Brushes.LightBlue.Color);
             _eventAggregator.GetEvent<ChangeColorMessageEvent>().Publish(Brushes.Black.Color);
             if (Application.Current.Resources.Contains("txtColor"))
@@ -137,6 +138,7 @@ namespace VELRANOR.Desktop.Views
             _fontFamily = new FontFamily("Segoe UI");
             _fontStyle = FontStyles.Normal;
             _fontSize = 12;
+            return true;
         }
 
         public void OnNavigatedTo(NavigationContext navigationContext)

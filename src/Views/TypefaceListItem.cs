@@ -26,7 +26,7 @@ namespace VELRANOR.Desktop.Views
             // the font itself.
             if (_simulated) {
                 // Show an example, not just a name, for simulated styles.
-                text = string.Format("Example text", _displayName);
+                text = string.Format("{0} (Example text)", _displayName);
             }
             this.Text = text;
             this.ToolTip = text;
