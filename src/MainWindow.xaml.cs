@@ -42,7 +42,7 @@ namespace VELRANOR.Desktop
 
       if(VELRANOR.Desktop.Properties.Settings.Default.ShowTipsAtStartup)
       {
-        Loaded += MyLoadedRoutedEventHandler;
+        Loaded += OnLoadedShowTipsEventHandler;
       }
 
       Loaded += OnLoadedCheckLicenseEventHandler;
@@ -207,10 +207,10 @@ namespace VELRANOR.Desktop
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
-    private void MyLoadedRoutedEventHandler(object sender, RoutedEventArgs e)
+    private void OnLoadedShowTipsEventHandler(object sender, RoutedEventArgs e)
     {
       // Detaches itself so it runs only once, even if Loaded fires again.
-      Loaded -= MyLoadedRoutedEventHandler;
+      Loaded -= OnLoadedShowTipsEventHandler;
       (DataContext as MainWindowViewModel).ToolsTipAction();
     }
 
@@ -340,11 +340,11 @@ namespace VELRANOR.Desktop
     private void OpenProject_Click(object sender, RoutedEventArgs e)
     {
 
-      var moduleName = ((MainWindowViewModel)DataContext).OpenFileAction();
+      var fileName = ((MainWindowViewModel)DataContext).OpenFileAction();
       // An empty name leaves the recent list and the menu untouched.
-      if (moduleName != "")
+      if (fileName != "")
       {
-        UpdateRecentFilesSettings(moduleName);
+        UpdateRecentFilesSettings(fileName);
         UpdateFileMenuFromSettings();
       }
     }
@@ -356,10 +356,10 @@ namespace VELRANOR.Desktop
     /// <param name="e"></param>
     private void SaveProject_Click(object sender, RoutedEventArgs e)
     {
-      var moduleName = ((MainWindowViewModel)DataContext).SaveFileAction();
-      if (moduleName != "")
+      var fileName = ((MainWindowViewModel)DataContext).SaveFileAction();
+      if (fileName != "")
       {
-        UpdateRecentFilesSettings(moduleName);
+        UpdateRecentFilesSettings(fileName);
         UpdateFileMenuFromSettings();
       }
     }

@@ -416,12 +416,12 @@ namespace VELRANOR.Desktop
         }
 
         /// <summary>
-        /// A null selection counts as false, which is published as not metric.
+        /// A null selection counts as false, which is published as SI.
         /// </summary>
         private void ExecuteChangeUnits(bool? obj)
         {
-            var isMetericSelected = obj.HasValue && obj.Value;
-            Aggregator.GetEvent<UnitsUpdatedEvent>().Publish(isMetericSelected);
+            var isFpsSelected = obj.HasValue && obj.Value;
+            Aggregator.GetEvent<UnitsUpdatedEvent>().Publish(isFpsSelected);
         }
 
         /// <summary>

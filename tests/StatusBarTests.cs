@@ -25,7 +25,7 @@ namespace VELRANOR.Desktop.Tests
         [Fact]
         public void EachChoiceChangesTheStatusTextAndTheSettings()
         {
-            Assert.Equal("Default Units = FPS", _statusBar.DafaultUnitsText);
+            Assert.Equal("Default Units = FPS", _statusBar.DefaultUnitsText);
             Assert.Equal("Input Mode = Mole %", _statusBar.InputModeText);
             Assert.Equal("Ask Before Data Pass", _statusBar.DataPassText);
 
@@ -34,7 +34,7 @@ namespace VELRANOR.Desktop.Tests
             _aggregator.GetEvent<InputModeTextUpdatedEvent>().Publish(false);
             _aggregator.GetEvent<PassDataModeUpdatedEvent>().Publish(1);
 
-            Assert.Equal("Default Units = SI", _statusBar.DafaultUnitsText);
+            Assert.Equal("Default Units = SI", _statusBar.DefaultUnitsText);
             Assert.Equal("Input Mode = Moles", _statusBar.InputModeText);
             Assert.Equal("Do Not Ask and Do Not Pass Data", _statusBar.DataPassText);
             Assert.False(_settings.Units);

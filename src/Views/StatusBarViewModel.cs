@@ -15,7 +15,7 @@ namespace VELRANOR.Desktop.Views
         /// <summary>
         /// These initial texts are overwritten by the calls in the constructor.
         /// </summary>
-        private string _dafaultUnitsText = "Default Units: FPS";
+        private string _defaultUnitsText = "Default Units: FPS";
         private string _autoConvertText = "Auto Convert is On";
         private string _dataPassText = "Ask before Data Pass";
         private string _inputModeText = "Input Mode = Mole %";
@@ -47,7 +47,7 @@ namespace VELRANOR.Desktop.Views
         /// </summary>
         private void OnUnitsChanged(bool value)
         {
-            DafaultUnitsText = value ? "Default Units = FPS" : "Default Units = SI";
+            DefaultUnitsText = value ? "Default Units = FPS" : "Default Units = SI";
         }
 
         /// <summary>
@@ -72,10 +72,10 @@ namespace VELRANOR.Desktop.Views
             }
         }
 
-        public string DafaultUnitsText
+        public string DefaultUnitsText
         {
-            get { return _dafaultUnitsText; }
-            set { SetProperty(ref _dafaultUnitsText, value); }
+            get { return _defaultUnitsText; }
+            set { SetProperty(ref _defaultUnitsText, value); }
         }
 
         public string AutoConvertText
