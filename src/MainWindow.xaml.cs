@@ -249,7 +249,6 @@ namespace VELRANOR.Desktop
       // An empty name returns null. If several loaded types share the name, the last one found is
       // instantiated.
       if (viewName.Length == 0) return null;
-      var currChapter = ((MainWindowViewModel)DataContext).CurrentChapterNum;
 
       Type t = null;
       //Loop through the assemblies and get the viewName type
